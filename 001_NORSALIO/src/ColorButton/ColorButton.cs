@@ -110,7 +110,7 @@ namespace NORSALIO.ColorButton
                     // Transparent. With Transparent set and no gradient, nothing is filled, and
                     // the parent BackColor cleared in OnPaint shows through.
                     if (DrawGradient)
-                        Draw.Gradient(_Graphics, Bounds, BackDownColor, BackColor, (int)GradientDirection, (int)Shape);
+                        Draw.Gradient(_Graphics, ClientRectangle, BackDownColor, BackColor, (int)GradientDirection, (int)Shape);
                     else
                         if (!Transparent)
                             _Graphics.FillEllipse(_Brush, 0, 0, this.Width - 1, this.Height - 1);
@@ -130,7 +130,7 @@ namespace NORSALIO.ColorButton
                 case ButtonShape.Rectangle:
                     
                     if(DrawGradient)
-                        Draw.Gradient(_Graphics, Bounds, BackDownColor, BackColor, (int)GradientDirection, (int)Shape);
+                        Draw.Gradient(_Graphics, ClientRectangle, BackDownColor, BackColor, (int)GradientDirection, (int)Shape);
                     else
                         if (!Transparent)
                             _Graphics.FillRectangle(_Brush, 0, 0, Width, Height);
