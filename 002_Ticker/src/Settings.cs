@@ -149,7 +149,7 @@ namespace Ticker
             catch (Exception ex)
             {
                 //Show Errormessage
-                MelrezaMessageBox.Show(ex.Message, "nocancel");
+                ScroollMessageBox.Show(ex.Message, "nocancel");
             }
            
         }
@@ -181,7 +181,7 @@ namespace Ticker
             catch (Exception ex)
             {
                 //show Error messages
-                MelrezaMessageBox.Show(ex.Message, "nocancel");
+                ScroollMessageBox.Show(ex.Message, "nocancel");
             }
         }
         /*----------Apply Button------*/
@@ -375,7 +375,7 @@ namespace Ticker
             catch (Exception ex)
             {
                 //show error message
-                MelrezaMessageBox.Show(ex.Message, "nocancelbutton");
+                ScroollMessageBox.Show(ex.Message, "nocancelbutton");
             }
         }
         /*Colours and cursor stuff*/

@@ -736,7 +736,7 @@ else
 							dlImage.Download(imageList[iC], applicationDirectory + "\\" + yourDir);
 						}
 						System.Drawing.Bitmap newslogoDownloaded = new
-						System.Drawing.Bitmap(applicationDirectory + "\\" + yourDir);
+						System.Drawing.Bitmap(Path.Combine(applicationDirectory, yourDir));
 						pb.Image = (System.Drawing.Image)newslogoDownloaded;
 					}
 					else // if the advertisement
@@ -769,7 +769,7 @@ else
 								+ "\\" + yourDir);
 						}
 						System.Drawing.Bitmap newslogoDownloaded = new
-							System.Drawing.Bitmap(applicationDirectory + "\\" + yourDir);
+							System.Drawing.Bitmap(Path.Combine(applicationDirectory, yourDir));
 						pb.Image = (System.Drawing.Image)newslogoDownloaded;
 					}
 
@@ -1228,11 +1228,11 @@ else
 				Control ctrl;
 				Control child;
 				Control grandChild;
-				if (System.IO.File.Exists(applicationDirectory + @"\ScroollSettingsInfo.scrooll"))
+				if (System.IO.File.Exists(Environment.CurrentDirectory + "\\MelrezaSettingsInfo.melreza"))
 				{
 					this.scroollnotifyIcon.Text = "Hi " + (string)this.scroolSettings["UserID"];
-					Speed = System.Convert.ToInt32((string)this.scroolSettings["scroollSpeed"]);
-					if ((string)this.scroolSettings["scroollPosition"] == "1")
+					Speed = System.Convert.ToInt32((string)this.scroolSettings["melrezaSpeed"]);
+					if ((string)this.scroolSettings["melrezaPosition"] == "1")
 					{
 						this.Edge = AppBarEdges.Bottom;
 					}
@@ -1307,8 +1307,8 @@ else
 				else
 				{
 					Speed = 20;
-					System.Convert.ToInt32((string)this.scroolSettings["scroollSpeed"]);
-					if ((string)this.scroolSettings["scroolPosition"] == "1")
+					System.Convert.ToInt32((string)this.scroolSettings["melrezaSpeed"]);
+					if ((string)this.scroolSettings["melrezaPosition"] == "1")
 					{
 						this.Edge = AppBarEdges.Bottom;
 					}
