@@ -1177,7 +1177,8 @@ else
 				}
 				else if (logintoolStripMenuItem.Text == "Login")
 				{
-					if (this.WindowState == FormWindowState.Minimized)
+					// Mono goes on reporting Normal for a window hidden right after it was minimized
+					if (this.WindowState == FormWindowState.Minimized || !this.Visible)
 					{
 						Login loginClass = new Login();
 						loginClass.Show();
