@@ -31,7 +31,7 @@ case "${1:-}" in
   test)
     build
     cd tests/bin/Debug/net48
-    xvfb-run -a -s "-screen 0 1280x800x24" mono xunit.console.exe Tests.dll
+    xvfb-run -a -s "-screen 0 1280x800x24" mono --debug xunit.console.exe Tests.dll
     ;;
   start)
     build
