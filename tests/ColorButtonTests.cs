@@ -15,6 +15,21 @@ public class ColorButtonTests : IDisposable
         return button;
     }
 
+    // A borderless button with black text and a 16 px lime icon, and the size that its text measures.
+    ColorButton IconButton(int width, int height, string text, out SizeF textSize)
+    {
+        ColorButton button = Button(width, height);
+        button.ShowBorder = false;
+        button.Text = text;
+        button.ForeColor = Color.Black;
+        button.Icon = Solid(16, Color.Lime);
+        button.TransparentIcon = false;
+        using (Bitmap b = new Bitmap(1, 1))
+        using (Graphics g = Graphics.FromImage(b))
+            textSize = g.MeasureString(text, button.Font);
+        return button;
+    }
+
     static Bitmap Solid(int size, Color color)
     {
         Bitmap bitmap = new Bitmap(size, size);
@@ -98,16 +113,9 @@ public class ColorButtonTests : IDisposable
     [Fact]
     public void TextAndIconFollowAlignInHorizontalOrientation()
     {
-        ColorButton button = Button(120, 30);
-        button.ShowBorder = false;
-        button.Text = "Apply";
-        button.ForeColor = Color.Black;
-        button.Icon = Solid(16, Color.Lime);
-        button.TransparentIcon = false;
-        float textWidth;
-        using (Bitmap b = new Bitmap(1, 1))
-        using (Graphics g = Graphics.FromImage(b))
-            textWidth = g.MeasureString("Apply", button.Font).Width;
+        SizeF text;
+        ColorButton button = IconButton(120, 30, "Apply", out text);
+        float textWidth = text.Width;
 
         // icon x and text x for each Align, as DrawIconToButton and DrawStringToButton place them
         var cases = new[]
@@ -132,18 +140,11 @@ public class ColorButtonTests : IDisposable
     [Fact]
     public void VerticalOrientationPutsTheTextUnderTheCentredIcon()
     {
-        ColorButton button = Button(80, 60);
-        button.ShowBorder = false;
-        button.Text = "Close";
-        button.ForeColor = Color.Black;
-        button.Icon = Solid(16, Color.Lime);
-        button.TransparentIcon = false;
+        SizeF text;
+        ColorButton button = IconButton(80, 60, "Close", out text);
         button.Align = ButtonAlign.Center;
         button.Orientation = ButtonOrientation.Vertical;
-        float textHeight;
-        using (Bitmap b = new Bitmap(1, 1))
-        using (Graphics g = Graphics.FromImage(b))
-            textHeight = g.MeasureString("Close", button.Font).Height;
+        float textHeight = text.Height;
 
         Bitmap bitmap = UI.Paint(button);
         Point icon = First(bitmap, IsIcon);
