@@ -110,13 +110,12 @@ public class TickerTests : IClassFixture<ServerFixture>, IDisposable
     }
 
     // The server's answer for a new session, changed by edit and stored as the session file.
-    XmlDocument StoreSession(Action<XmlDocument> edit)
+    void StoreSession(Action<XmlDocument> edit)
     {
         XmlDocument session = new XmlDocument();
         session.LoadXml(animation.GetUrlResponseStream("http://" + animation.IPandPort + "/scrooll/main/login/login.do", "userId=demo&password=demo123"));
         edit(session);
         session.Save(sessionFile);
-        return session;
     }
 
     static Control[] Items(Ticker1 ticker)
