@@ -180,7 +180,9 @@ public class TickerTests : IClassFixture<ServerFixture>, IDisposable
         ticker.Show();
 
         Control main = UI.Get<Panel>(ticker, "centerPanel").Controls["MainPanel"];
-        Assert.StartsWith("There are no news", main.Controls[0].Controls[0].Text);
+        Control notice = main.Controls[0];
+        Assert.StartsWith("There are no news", notice.Controls[0].Text);
+        Assert.InRange(notice.Right, 1, main.Width);
     }
 
     [Fact]

@@ -627,6 +627,7 @@ namespace Ticker
 					
 					sp.BackColor = Color.Red;
 					sp.Location = new Point(this.Width-550, 12);
+					ticker.Width = sp.Right;
 
 					Label l5 = new Label();
 					l5.Location = new Point(1, 2);
