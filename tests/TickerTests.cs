@@ -186,6 +186,26 @@ public class TickerTests : IClassFixture<ServerFixture>, IDisposable
     }
 
     [Fact]
+    public void ChannelIconsPastTheTenthAreFoundAndSavedInTheAppFolder()
+    {
+        StoreSession(session =>
+        {
+            XmlNode channels = session.SelectSingleNode("//channelImageUrl");
+            XmlNode url = channels.SelectSingleNode("*[name='Daily Post']/url");
+            url.InnerText = url.InnerText.Replace("/images/", "/images/icons\\");
+            for (int i = 0; i < 10; i++)
+                channels.PrependChild(session.CreateElement("channelImage")).InnerXml = "<name>Extra " + i + "</name><url>" + url.InnerText + "</url>";
+        });
+        Ticker1 ticker = new Ticker1();
+        ticker.Show();
+
+        Control[] items = Items(ticker);
+        Assert.Equal(4, items.Length);
+        Assert.All(items, item => Assert.NotNull(((PictureBox)item.Controls[1]).Image));
+        Assert.True(File.Exists(Path.Combine(appDir, "dailypost.png")));
+    }
+
+    [Fact]
     public void SessionOfAnotherVersionIsNoLongerSupported()
     {
         StoreSession(session => session.SelectSingleNode("//version").InnerText = "0.9");

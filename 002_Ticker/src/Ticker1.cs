@@ -730,7 +730,7 @@ else
 					if (webDesc[iC] != "1")
 					{
 						yourDir = imageList[iC];
-						yourDir = yourDir.Substring(yourDir.LastIndexOf("/") + 1);
+						yourDir = yourDir.Substring(yourDir.LastIndexOfAny(new char[] { '/', '\\' }) + 1);
 						if (!File.Exists(applicationDirectory + "\\" + yourDir))
 						{
 							DownloadImage dlImage = new DownloadImage();
@@ -761,7 +761,7 @@ else
 						newLable.Visible = false;
 
 						yourDir = textofAdv[iC];
-						yourDir = yourDir.Substring(yourDir.LastIndexOf("/") + 1);
+						yourDir = yourDir.Substring(yourDir.LastIndexOfAny(new char[] { '/', '\\' }) + 1);
 						if (!File.Exists(applicationDirectory + "\\" + yourDir))
 						{
 							DownloadImage dlImage = new DownloadImage();
@@ -969,8 +969,10 @@ else
 				pointsOfAdv = new string[list2.Count];
 				textofAdv  = new string[list2.Count];
 
-				iconUrls = new string[20];
-				iconNames = new string[20];
+				// a slot for each channel image that the feed lists
+				int channelCount = doc.SelectNodes("/com.cynozo.ticker.model.TickerXmlObject/channelImageUrl/*").Count;
+				iconUrls = new string[channelCount];
+				iconNames = new string[channelCount];
 				int i3 = 0;
 				int i4 = 0;
 				ids = new string[list2.Count];
@@ -1097,7 +1099,7 @@ else
 									if(staticNode.ChildNodes[k].Name == "url")
 									{
 										iconUrls[i3] = staticNode.ChildNodes[k].InnerText;
-										if(i3 < 10)
+										if(i3 < iconUrls.Length - 1)
 										{
 											i3 = i3+1;
 										}
@@ -1106,7 +1108,7 @@ else
 									if(staticNode.ChildNodes[k].Name == "name")
 									{
 										iconNames[i4] = staticNode.ChildNodes[k].InnerText;
-										if(i4 < 10)
+										if(i4 < iconNames.Length - 1)
 										{
 											i4 = i4+1;
 										}
