@@ -74,9 +74,6 @@ public class TickerTests : IClassFixture<ServerFixture>, IDisposable
                     Application.DoEvents();
                     Thread.Sleep(10);
                 }
-                foreach (Thread thread in new[] { ticker.threadLoadInfo, ticker.threadScroollPoint })
-                    if (thread.IsAlive)
-                        thread.IsBackground = true;
             }
             form.Dispose();
         }
@@ -158,6 +155,8 @@ public class TickerTests : IClassFixture<ServerFixture>, IDisposable
         Assert.Equal(0, ticker.Top);
         Assert.Equal(SystemInformation.PrimaryMonitorSize.Width, ticker.Width);
         Assert.Equal("100 Points", ticker.lblPointsright.Text);
+        // none of its threads keeps the program running once its windows are gone
+        Assert.All(new[] { ticker.threadTextLeftDirection, ticker.threadLoadInfo, ticker.threadScroollPoint }, thread => Assert.True(thread.IsBackground));
 
         Control[] items = Items(ticker);
         Assert.Equal(4, items.Length);

@@ -190,6 +190,10 @@ namespace Ticker
 				threadTextLeftDirection = new System.Threading.Thread(new ThreadStart(MoveLeft));
 				threadScroollPoint =  new System.Threading.Thread(new ThreadStart(EarnPoint));
 				threadLoadInfo = new System.Threading.Thread(new ThreadStart(LoadInfo));
+				// background threads, so that they end with the program's windows
+				threadTextLeftDirection.IsBackground = true;
+				threadScroollPoint.IsBackground = true;
+				threadLoadInfo.IsBackground = true;
 				threadLoadInfo.Start();
 
 				Panel mainTickerPanel = ticker("MainPanel", Color.White);
