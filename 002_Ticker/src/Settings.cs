@@ -420,6 +420,11 @@ namespace Ticker
             {
                 components.Dispose();
             }
+            // the Run key opened for writing is released with the form
+            if (disposing && melrezaRegistrykey != null)
+            {
+                melrezaRegistrykey.Close();
+            }
             base.Dispose(disposing);
         }
 

@@ -127,6 +127,8 @@ namespace Ticker
 		internal int totallength = 0, i = 0, j = 0;
 
 		private volatile bool loggedIn;
+		// the refresh thread writes the session file that the bar reads
+		private readonly object sessionFileLock = new object();
 		int position;
 
 		private string[] imageList, imageLinks, newsTitle, webDesc, pubDate, ids, status, 
@@ -320,18 +322,25 @@ namespace Ticker
 				{				
 					System.Threading.Thread.Sleep(30000);
 
-					string urlPointGain = "http://" + animationClass.IPandPort + "/scrooll/user/rewardpoint/main/gainpoints.do";
-					string postStringPoint = "type=update&userId=" + pubDate[0] + "&sid=" + sid;
-					string _responsePoint = animationClass.GetUrlResponseStream(urlPointGain, postStringPoint);
-
-					if (_responsePoint != null)
+					try
 					{
-						XmlDocument docChk = new XmlDocument();
-						docChk.XmlResolver = null;
-						docChk.LoadXml(_responsePoint);
-						docChk.Save(appDir + "\\ScroollSessionInfo.scrooll");
+						string urlPointGain = "http://" + animationClass.IPandPort + "/scrooll/user/rewardpoint/main/gainpoints.do";
+						string postStringPoint = "type=update&userId=" + pubDate[0] + "&sid=" + sid;
+						string _responsePoint = animationClass.GetUrlResponseStream(urlPointGain, postStringPoint);
+
+						if (_responsePoint != null)
+						{
+							XmlDocument docChk = new XmlDocument();
+							docChk.XmlResolver = null;
+							docChk.LoadXml(_responsePoint);
+							lock (sessionFileLock)
+								docChk.Save(appDir + "\\ScroollSessionInfo.scrooll");
+						}
 					}
-					
+					catch
+					{
+						// a failed refresh leaves the session file as it is until the next one
+					}
 				}				
 			}
 			catch
@@ -519,6 +528,8 @@ namespace Ticker
 				}
 				settingsClass = new Settings(animationTime, flags, 0, x, y);
 				settingsClass.ShowDialog(this);
+				// a closed dialog is not disposed by itself; this releases what it holds
+				settingsClass.Dispose();
 			}
 			catch (System.Exception exception)
 			{
@@ -790,7 +801,7 @@ else
 
 					if (ids[iC] != null && ids[iC].ToString() != string.Empty)
 					{
-						pb.AccessibleDefaultActionDescription = (string)imageLinks[iC];
+						pb.AccessibleDefaultActionDescription = (string)ids[iC];
 					}
 
 					if (status[iC] != null || pointsOfAdv[iC] != null || textofAdv[iC] != null)
@@ -801,6 +812,9 @@ else
 						
 					}
 					pb.MouseClick += new MouseEventHandler(pb_MouseClick);
+					// the bitmap goes with the picture box when its panel is disposed
+					System.Drawing.Image picture = pb.Image;
+					pb.Disposed += delegate { picture.Dispose(); };
 					pb.MouseHover +=new EventHandler(l_MouseHover);
 					pb.MouseLeave +=new EventHandler(l_MouseLeave);
 									
@@ -856,7 +870,7 @@ else
 			{
 				Control checkControl = (Control)sender ;				
 				linkDescriptionClass = new LinkDesctiption();
-				if (checkControl.Tag.ToString() != null || checkControl.Tag.ToString() != string.Empty)
+				if (checkControl.Tag != null && checkControl.Tag.ToString() != string.Empty)
 				{
 					try
 					{
@@ -955,7 +969,8 @@ else
 				XmlDocument doc = new XmlDocument();
 				doc.XmlResolver = null;
 
-                doc.Load(applicationDirectory + @"\ScroollSessionInfo.scrooll");
+                lock (sessionFileLock)
+                    doc.Load(applicationDirectory + @"\ScroollSessionInfo.scrooll");
 				
 				XmlNodeList list =  doc.SelectNodes("/com.cynozo.ticker.model.TickerXmlObject");
 				
