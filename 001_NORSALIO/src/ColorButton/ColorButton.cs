@@ -76,6 +76,14 @@ namespace NORSALIO.ColorButton
         /// </summary>
         private void CollectColors()
         {
+            // the brushes and pen of the last paint are released before new ones are made
+            if (_Pen != null)
+            {
+                _Brush.Dispose();
+                _TextBrush.Dispose();
+                _Pen.Dispose();
+            }
+
             if (_State == State.Up)
             {
                 _Brush = new SolidBrush(BackColor);               
@@ -89,7 +97,10 @@ namespace NORSALIO.ColorButton
                 _Pen = new Pen(ForeDownColor);
             }
             if (!Enabled)
+            {
+                _TextBrush.Dispose();
                 _TextBrush = new SolidBrush(ForeColorDisabled);
+            }
 
         }
 
@@ -208,6 +219,7 @@ namespace NORSALIO.ColorButton
                 }
             }
 
+            att.Dispose();
 
             DrawStringToButton();
             DrawIconToButton();
@@ -385,6 +397,7 @@ namespace NORSALIO.ColorButton
                     _Graphics.DrawImage(icon, org, dest , GraphicsUnit.Pixel);
 
                 }
+                att.Dispose();
             }
 
         }
@@ -403,6 +416,13 @@ namespace NORSALIO.ColorButton
         {
             if(_OffScreenBitmap == null || _OffScreenBitmap.Width != Width ||_OffScreenBitmap.Height != Height)
             {
+                // the bitmap and Graphics of the old size are released
+                if (_OffScreenBitmap != null)
+                {
+                    _Graphics.Dispose();
+                    _OffScreenBitmap.Dispose();
+                    _OffScreenBitmap = null;
+                }
                 _OffScreenBitmap = new Bitmap(Width, Height);
                 _Graphics = Graphics.FromImage(_OffScreenBitmap);
             }
@@ -852,6 +872,18 @@ namespace NORSALIO.ColorButton
 
         protected override void Dispose(bool disposing)
         {
+            // the off-screen bitmap, its Graphics, and the pen and brushes of the last paint
+            if (disposing && _OffScreenBitmap != null)
+            {
+                _Graphics.Dispose();
+                _OffScreenBitmap.Dispose();
+            }
+            if (disposing && _Pen != null)
+            {
+                _Pen.Dispose();
+                _Brush.Dispose();
+                _TextBrush.Dispose();
+            }
             base.Dispose(disposing);
         }
      
