@@ -35,7 +35,7 @@ case "${1:-}" in
     ;;
   start)
     build
-    cd 002_Ticker/bin/Debug/net48
+    cd Ticker/bin/Debug/net48
     port=$(sed -n 's/.*"IPandPort" value="[^"]*:\([0-9]*\)".*/\1/p' Ticker.exe.config)
     mono "$root/$server" "$port" &
     trap 'kill $(jobs -p) 2>/dev/null' EXIT
