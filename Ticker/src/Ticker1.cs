@@ -131,7 +131,7 @@ namespace Ticker
 		private readonly object sessionFileLock = new object();
 		int position;
 
-		private string[] imageList, imageLinks, newsTitle, webDesc, pubDate, ids, status, 
+		private string[] imageList, newsLinks, newsTitle, textTypes, userIds, ids, status, 
 			sectionNames, channelNames, iconNames, pointsOfAdv, textofAdv;
 
 		internal System.Windows.Forms.Label l,vl,newLable ;
@@ -298,7 +298,7 @@ namespace Ticker
 										
 					System.Threading.Thread.Sleep(600000);
 					string urlPointGain = "http://" + animationClass.IPandPort + "/scrooll/user/rewardpoint/main/gainpoints.do";
-					string postStringPoint = "type=fixed&userId="+ pubDate[0] +"&sid="+sid;
+					string postStringPoint = "type=fixed&userId="+ userIds[0] +"&sid="+sid;
 					string _responsePoint = animationClass.GetUrlResponseStream(urlPointGain,postStringPoint); 
 					
 				}
@@ -325,7 +325,7 @@ namespace Ticker
 					try
 					{
 						string urlPointGain = "http://" + animationClass.IPandPort + "/scrooll/user/rewardpoint/main/gainpoints.do";
-						string postStringPoint = "type=update&userId=" + pubDate[0] + "&sid=" + sid;
+						string postStringPoint = "type=update&userId=" + userIds[0] + "&sid=" + sid;
 						string _responsePoint = animationClass.GetUrlResponseStream(urlPointGain, postStringPoint);
 
 						if (_responsePoint != null)
@@ -369,10 +369,10 @@ namespace Ticker
 					System.Threading.Thread.Sleep(scroollSpeed);
 				}
 			}
-			catch(System.Exception excpViscosityLeftDirection)
+			catch(System.Exception excpLeftDirection)
 			{
-				MessageBox.Show(excpViscosityLeftDirection.StackTrace);
-				MessageBox.Show(excpViscosityLeftDirection.Message,"ScroollApp");
+				MessageBox.Show(excpLeftDirection.StackTrace);
+				MessageBox.Show(excpLeftDirection.Message,"ScroollApp");
 			}
 			finally
 			{
@@ -413,9 +413,9 @@ namespace Ticker
 				}
 
 			}
-			catch(System.Exception excpViscosityRightDirection)
+			catch(System.Exception excpRightDirection)
 			{
-				MessageBox.Show(excpViscosityRightDirection.StackTrace);
+				MessageBox.Show(excpRightDirection.StackTrace);
 			}
 			finally
 			{
@@ -677,9 +677,9 @@ else
 					sp.Location = new Point(i, 2);
 					
 					sp.BorderStyle = BorderStyle.None;
-					if(imageLinks[iC] != null && imageLinks[iC].ToString() != string.Empty)
+					if(newsLinks[iC] != null && newsLinks[iC].ToString() != string.Empty)
 					{
-							sp.Tag = (string)imageLinks[iC];
+							sp.Tag = (string)newsLinks[iC];
 					}
 					// beginning for creation of textticker1
 					l = new Label();
@@ -708,10 +708,10 @@ else
 						l.ImageKey = sectionNames[iC];	
 					}
 
-					if (imageLinks[iC] != null && imageLinks[iC].ToString() != null)
+					if (newsLinks[iC] != null && newsLinks[iC].ToString() != null)
 					{
-						l.Tag = (string)imageLinks[iC];
-						l.AccessibleName = (string)pubDate[iC];//user id
+						l.Tag = (string)newsLinks[iC];
+						l.AccessibleName = (string)userIds[iC];//user id
 						
 					}
 
@@ -740,19 +740,19 @@ else
 					pb.BackColor = Color.Black;
 					pb.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 
-					string yourDir = null;
+					string fileName = null;
 
-					if (webDesc[iC] != "1")
+					if (textTypes[iC] != "1")
 					{
-						yourDir = imageList[iC];
-						yourDir = yourDir.Substring(yourDir.LastIndexOfAny(new char[] { '/', '\\' }) + 1);
-						if (!File.Exists(applicationDirectory + "\\" + yourDir))
+						fileName = imageList[iC];
+						fileName = fileName.Substring(fileName.LastIndexOfAny(new char[] { '/', '\\' }) + 1);
+						if (!File.Exists(applicationDirectory + "\\" + fileName))
 						{
 							DownloadImage dlImage = new DownloadImage();
-							dlImage.Download(imageList[iC], applicationDirectory + "\\" + yourDir);
+							dlImage.Download(imageList[iC], applicationDirectory + "\\" + fileName);
 						}
 						System.Drawing.Bitmap newslogoDownloaded = new
-						System.Drawing.Bitmap(Path.Combine(applicationDirectory, yourDir));
+						System.Drawing.Bitmap(Path.Combine(applicationDirectory, fileName));
 						pb.Image = (System.Drawing.Image)newslogoDownloaded;
 					}
 					else // if the advertisement
@@ -775,17 +775,17 @@ else
 						l.Location = new Point(pb.Right+1,0);
 						newLable.Visible = false;
 
-						yourDir = textofAdv[iC];
-						yourDir = yourDir.Substring(yourDir.LastIndexOfAny(new char[] { '/', '\\' }) + 1);
-						if (!File.Exists(applicationDirectory + "\\" + yourDir))
+						fileName = textofAdv[iC];
+						fileName = fileName.Substring(fileName.LastIndexOfAny(new char[] { '/', '\\' }) + 1);
+						if (!File.Exists(applicationDirectory + "\\" + fileName))
 						{
 							DownloadImage dlImage = new DownloadImage();
 							
 							dlImage.Download(textofAdv[iC], applicationDirectory
-								+ "\\" + yourDir);
+								+ "\\" + fileName);
 						}
 						System.Drawing.Bitmap newslogoDownloaded = new
-							System.Drawing.Bitmap(Path.Combine(applicationDirectory, yourDir));
+							System.Drawing.Bitmap(Path.Combine(applicationDirectory, fileName));
 						pb.Image = (System.Drawing.Image)newslogoDownloaded;
 					}
 
@@ -793,10 +793,10 @@ else
 					{
 						pb.Tag = (string)newsTitle[iC];
 					}
-					if(imageLinks[iC] != null && imageLinks[iC].ToString() != string.Empty)
+					if(newsLinks[iC] != null && newsLinks[iC].ToString() != string.Empty)
 					{
-						pb.Tag = (string)imageLinks[iC];
-						pb.AccessibleName = (string)pubDate[iC];
+						pb.Tag = (string)newsLinks[iC];
+						pb.AccessibleName = (string)userIds[iC];
 					}
 
 					if (ids[iC] != null && ids[iC].ToString() != string.Empty)
@@ -979,10 +979,10 @@ else
 				XmlNodeList list2 =  doc.SelectNodes("/com.cynozo.ticker.model.TickerXmlObject/tickerData/UserCurrentView");
 
 				imageList = new string[list2.Count];
-				imageLinks = new string[list2.Count];
+				newsLinks = new string[list2.Count];
 				newsTitle = new string[list2.Count];
-				webDesc = new string[list2.Count];
-				pubDate = new string[list2.Count];
+				textTypes = new string[list2.Count];
+				userIds = new string[list2.Count];
 				sectionNames = new string[list2.Count];
 				channelNames = new string[list2.Count];
 				pointsOfAdv = new string[list2.Count];
@@ -992,8 +992,8 @@ else
 				int channelCount = doc.SelectNodes("/com.cynozo.ticker.model.TickerXmlObject/channelImageUrl/*").Count;
 				iconUrls = new string[channelCount];
 				iconNames = new string[channelCount];
-				int i3 = 0;
-				int i4 = 0;
+				int iconUrlIndex = 0;
+				int iconNameIndex = 0;
 				ids = new string[list2.Count];
 				status = new string[list2.Count];
 
@@ -1031,7 +1031,7 @@ else
 
 									if (userNode.ChildNodes[k].Name == "textType")
 									{
-										webDesc[j] = userNode.ChildNodes[k].InnerText;	
+										textTypes[j] = userNode.ChildNodes[k].InnerText;	
 									}
 				 
 									if (userNode.ChildNodes[k].Name == "displayText")
@@ -1041,14 +1041,14 @@ else
 
 									if (userNode.ChildNodes[k].Name == "NewsLink")
 									{
-										imageLinks[j] = userNode.ChildNodes[k].InnerText;
+										newsLinks[j] = userNode.ChildNodes[k].InnerText;
 									}
 
 									if (userNode.ChildNodes[k].Name == "userId")
 					 
 									{
 
-										pubDate[j] = userNode.ChildNodes[k].InnerText;
+										userIds[j] = userNode.ChildNodes[k].InnerText;
 									}
 
 									if (userNode.ChildNodes[k].Name == "newsSection")
@@ -1110,26 +1110,26 @@ else
 
 							for(int j=0; j < iconNode.ChildNodes.Count; j++)
 							{
-								XmlNode staticNode = iconNode.ChildNodes[j];
+								XmlNode channelImageNode = iconNode.ChildNodes[j];
 
-								for(int k=0; k < staticNode.ChildNodes.Count;
+								for(int k=0; k < channelImageNode.ChildNodes.Count;
 									k++)
 								{
-									if(staticNode.ChildNodes[k].Name == "url")
+									if(channelImageNode.ChildNodes[k].Name == "url")
 									{
-										iconUrls[i3] = staticNode.ChildNodes[k].InnerText;
-										if(i3 < iconUrls.Length - 1)
+										iconUrls[iconUrlIndex] = channelImageNode.ChildNodes[k].InnerText;
+										if(iconUrlIndex < iconUrls.Length - 1)
 										{
-											i3 = i3+1;
+											iconUrlIndex = iconUrlIndex+1;
 										}
 									}
 
-									if(staticNode.ChildNodes[k].Name == "name")
+									if(channelImageNode.ChildNodes[k].Name == "name")
 									{
-										iconNames[i4] = staticNode.ChildNodes[k].InnerText;
-										if(i4 < iconNames.Length - 1)
+										iconNames[iconNameIndex] = channelImageNode.ChildNodes[k].InnerText;
+										if(iconNameIndex < iconNames.Length - 1)
 										{
-											i4 = i4+1;
+											iconNameIndex = iconNameIndex+1;
 										}
 									}
 								}
