@@ -236,8 +236,6 @@ namespace Ticker
 		{
 			try
 			{
-				string applicationDirectory = Path.GetDirectoryName(Application.ExecutablePath);
-
 				Panel current_Panel = null, next_Panel = null;
 
 				foreach (Control c in centerPanel.Controls)
@@ -299,7 +297,7 @@ namespace Ticker
 					System.Threading.Thread.Sleep(600000);
 					string urlPointGain = "http://" + animationClass.IPandPort + "/scrooll/user/rewardpoint/main/gainpoints.do";
 					string postStringPoint = "type=fixed&userId="+ userIds[0] +"&sid="+sid;
-					string _responsePoint = animationClass.GetUrlResponseStream(urlPointGain,postStringPoint); 
+					animationClass.GetUrlResponseStream(urlPointGain,postStringPoint);
 					
 				}
 			}
@@ -430,8 +428,7 @@ namespace Ticker
 		{
 			try
 			{
-				int[] demo= new int[al.Count];
-				for(int i = (demo.Length -1); i >= 0; --i)
+				for(int i = al.Count - 1; i >= 0; --i)
 				{
 						Control ctrl = (Control)al[i];
 						if( ctrl is System.Windows.Forms.Panel)
@@ -592,7 +589,7 @@ namespace Ticker
 			{
 				string urlLogOut = "http://" + animationClass.IPandPort + "/scrooll/main/login/logout.do";
 				string postStringLogOut = "sid=" + sid;
-				string _responseLogOut = animationClass.GetUrlResponseStream(urlLogOut, postStringLogOut);
+				animationClass.GetUrlResponseStream(urlLogOut, postStringLogOut);
 			}
 			catch
 			{
@@ -628,7 +625,6 @@ namespace Ticker
 				RSSXmlParsing();	
 			
 				Panel ticker = new Panel();
-				ticker = new Panel();
 				ticker.Name = panelName;
 				ticker.Size = new Size(201 * newsTitle.Length, 38);
 				ticker.Location = new Point(25, 2);
@@ -677,9 +673,9 @@ else
 					sp.Location = new Point(i, 2);
 					
 					sp.BorderStyle = BorderStyle.None;
-					if(newsLinks[iC] != null && newsLinks[iC].ToString() != string.Empty)
+					if(newsLinks[iC] != null && newsLinks[iC] != string.Empty)
 					{
-							sp.Tag = (string)newsLinks[iC];
+							sp.Tag = newsLinks[iC];
 					}
 					// beginning for creation of textticker1
 					l = new Label();
@@ -700,7 +696,7 @@ else
 					newLable.TextAlign = ContentAlignment.TopLeft;
 					newLable.Font = new Font("Verdana", 7);
 
-					if (newsTitle[iC] != null && newsTitle[iC].ToString() != string.Empty)
+					if (newsTitle[iC] != null && newsTitle[iC] != string.Empty)
 					{
 						//To be placed in ticker-1 in two lines
 						l.Text = Truncate(newsTitle[iC], 58);
@@ -708,21 +704,21 @@ else
 						l.ImageKey = sectionNames[iC];	
 					}
 
-					if (newsLinks[iC] != null && newsLinks[iC].ToString() != null)
+					if (newsLinks[iC] != null)
 					{
-						l.Tag = (string)newsLinks[iC];
-						l.AccessibleName = (string)userIds[iC];//user id
+						l.Tag = newsLinks[iC];
+						l.AccessibleName = userIds[iC];//user id
 						
 					}
 
-					if (ids[iC] != null && ids[iC].ToString() != string.Empty)
+					if (ids[iC] != null && ids[iC] != string.Empty)
 					{
-						l.AccessibleDefaultActionDescription = (string)ids[iC];//news id
+						l.AccessibleDefaultActionDescription = ids[iC];//news id
 					}
 
-					if (status[iC] != null && status[iC].ToString() != string.Empty)
+					if (status[iC] != null && status[iC] != string.Empty)
 					{
-						l.AccessibleDescription = (string)status[iC];
+						l.AccessibleDescription = status[iC];
 					}	
 					
 					l.Click += new EventHandler(l_Click);
@@ -753,7 +749,7 @@ else
 						}
 						System.Drawing.Bitmap newslogoDownloaded = new
 						System.Drawing.Bitmap(Path.Combine(applicationDirectory, fileName));
-						pb.Image = (System.Drawing.Image)newslogoDownloaded;
+						pb.Image = newslogoDownloaded;
 					}
 					else // if the advertisement
 					{
@@ -763,7 +759,6 @@ else
 						l.TextAlign = ContentAlignment.TopLeft;
 						l.ForeColor = Color.White;
 						l.Font = new Font("Arial", 9, FontStyle.Bold);
-						l.Click -= null;
 
 						pb.Size = new Size(sp.Width, sp.Height);
 						pb.Location = new Point(0,0);
@@ -786,29 +781,29 @@ else
 						}
 						System.Drawing.Bitmap newslogoDownloaded = new
 							System.Drawing.Bitmap(Path.Combine(applicationDirectory, fileName));
-						pb.Image = (System.Drawing.Image)newslogoDownloaded;
+						pb.Image = newslogoDownloaded;
 					}
 
-					if (newsTitle[iC] != null && newsTitle[iC].ToString() != string.Empty)
+					if (newsTitle[iC] != null && newsTitle[iC] != string.Empty)
 					{
-						pb.Tag = (string)newsTitle[iC];
+						pb.Tag = newsTitle[iC];
 					}
-					if(newsLinks[iC] != null && newsLinks[iC].ToString() != string.Empty)
+					if(newsLinks[iC] != null && newsLinks[iC] != string.Empty)
 					{
-						pb.Tag = (string)newsLinks[iC];
-						pb.AccessibleName = (string)userIds[iC];
+						pb.Tag = newsLinks[iC];
+						pb.AccessibleName = userIds[iC];
 					}
 
-					if (ids[iC] != null && ids[iC].ToString() != string.Empty)
+					if (ids[iC] != null && ids[iC] != string.Empty)
 					{
-						pb.AccessibleDefaultActionDescription = (string)ids[iC];
+						pb.AccessibleDefaultActionDescription = ids[iC];
 					}
 
 					if (status[iC] != null || pointsOfAdv[iC] != null || textofAdv[iC] != null)
 					{
-						pb.AccessibleDescription = (string)status[iC];
-						pb.AccessibleDescription = (string )pointsOfAdv[iC];
-						pb.Name = (string)textofAdv[iC];
+						pb.AccessibleDescription = status[iC];
+						pb.AccessibleDescription = pointsOfAdv[iC];
+						pb.Name = textofAdv[iC];
 						
 					}
 					pb.MouseClick += new MouseEventHandler(pb_MouseClick);
@@ -1019,7 +1014,7 @@ else
 
 									if (userNode.ChildNodes[k].Name == "status")
 									{
-										if (userNode.ChildNodes[k].InnerText.ToString() == "0")
+										if (userNode.ChildNodes[k].InnerText == "0")
 										{
 											status[j] = userNode.ChildNodes[k].InnerText;	
 										}
@@ -1195,7 +1190,7 @@ else
 
 					string urlLogOut = "http://" + animationClass.IPandPort + "/scrooll/main/login/logout.do";
 					string postStringLogOut = "sid=" + sid;
-					string _responseLogOut = animationClass.GetUrlResponseStream(urlLogOut, postStringLogOut);
+					animationClass.GetUrlResponseStream(urlLogOut, postStringLogOut);
 				}
 				else if (logintoolStripMenuItem.Text == "Login")
 				{
@@ -1245,12 +1240,7 @@ else
 		{
 			try
 			{
-				string applicationDirectory = Path.GetDirectoryName(Application.ExecutablePath);
-
 				scroolSettings =  this.animationClass.Settings();
-				Control ctrl;
-				Control child;
-				Control grandChild;
 				if (System.IO.File.Exists(Environment.CurrentDirectory + "\\MelrezaSettingsInfo.melreza"))
 				{
 					this.scroollnotifyIcon.Text = "Hi " + (string)this.scroolSettings["UserID"];
@@ -1274,22 +1264,16 @@ else
 					this.pnlRight.BackColor = System.Drawing.ColorTranslator.FromHtml((string)scroolSettings["borderColor"]);
 					this.lblPointsright.BackColor = System.Drawing.ColorTranslator.FromHtml((string)scroolSettings["borderColor"]);
 
-					foreach (Control c in this.centerPanel.Controls)
+					foreach (Control ctrl in this.centerPanel.Controls)
 					{
-						ctrl = (Control)c;
-
 						if (ctrl.Name.StartsWith("MainPanel"))
 						{
-							foreach (Control c2 in ctrl.Controls)
+							foreach (Control child in ctrl.Controls)
 							{
-								child = (Control)c2;
-
 								if (child.Name.StartsWith("panel"))
 								{
-									foreach (Control c3 in child.Controls)
+									foreach (Control grandChild in child.Controls)
 									{
-										grandChild = (Control)c3;
-
 										if (grandChild.Name.StartsWith("lab"))
 										{
 											grandChild.ForeColor = System.Drawing.ColorTranslator.FromHtml((string)scroolSettings["textColor"]);
@@ -1300,22 +1284,16 @@ else
 						}
 					}
 
-					foreach (Control c in this.centerPanel.Controls)
+					foreach (Control ctrl in this.centerPanel.Controls)
 					{
-						ctrl = (Control)c;
-
 						if (ctrl.Name.StartsWith("SecondPanel"))
 						{
-							foreach (Control c2 in ctrl.Controls)
+							foreach (Control child in ctrl.Controls)
 							{
-								child = (Control)c2;
-
 								if (child.Name.StartsWith("panel"))
 								{
-									foreach (Control c3 in child.Controls)
+									foreach (Control grandChild in child.Controls)
 									{
-										grandChild = (Control)c3;
-
 										if (grandChild.Name.StartsWith("lab"))
 										{
 											grandChild.ForeColor = System.Drawing.ColorTranslator.FromHtml((string)scroolSettings["textColor"]);
@@ -1347,22 +1325,16 @@ else
 					this.label6.BackColor = System.Drawing.Color.FromArgb(39, 47, 110);
 					this.label7.BackColor = System.Drawing.Color.FromArgb(39, 47, 110);
 
-					foreach (Control c in this.centerPanel.Controls)
+					foreach (Control ctrl in this.centerPanel.Controls)
 					{
-						ctrl = (Control)c;
-
 						if (ctrl.Name.StartsWith("MainPanel"))
 						{
-							foreach (Control c2 in ctrl.Controls)
+							foreach (Control child in ctrl.Controls)
 							{
-								child = (Control)c2;
-
 								if (child.Name.StartsWith("panel"))
 								{
-									foreach (Control c3 in child.Controls)
+									foreach (Control grandChild in child.Controls)
 									{
-										grandChild = (Control)c3;
-
 										if (grandChild.Name.StartsWith("lab"))
 										{
 											grandChild.ForeColor = System.Drawing.Color.FromArgb(39, 47, 110);
@@ -1451,7 +1423,7 @@ else
 			abd.uEdge =(uint) this.m_Edge;
 			abd.rc = appRect;		
 			
-			ShellApi.SHAppBarMessage((int) AppBarMessages.SetPos, ref abd);
+			ShellApi.SHAppBarMessage((uint) AppBarMessages.SetPos, ref abd);
 			appRect = abd.rc;
 		}
 
@@ -1462,7 +1434,7 @@ else
 			abd.cbSize = (uint)Marshal.SizeOf(abd);
 			abd.hWnd = this.Handle;
 			
-			ShellApi.SHAppBarMessage((int) AppBarMessages.Activate, ref abd);
+			ShellApi.SHAppBarMessage((uint) AppBarMessages.Activate, ref abd);
 		}
 		
 		private void AppbarWindowPosChanged()
@@ -1471,7 +1443,7 @@ else
 			abd.cbSize = (uint)Marshal.SizeOf(abd);
 			abd.hWnd = this.Handle;
 			
-			ShellApi.SHAppBarMessage((int) AppBarMessages.WindowPosChanged, ref abd);
+			ShellApi.SHAppBarMessage((uint) AppBarMessages.WindowPosChanged, ref abd);
 		}
 
 		/// <summary>Registers or unregisters the autoHide bar
@@ -1487,7 +1459,7 @@ else
 			abd.uEdge =(uint) this.m_Edge;
 			abd.lParam = (hideValue == true)? 1: 0;
 			
-			uint returnValue =  ShellApi.SHAppBarMessage((int) AppBarMessages.SetAutoHideBar, ref abd);
+			uint returnValue =  ShellApi.SHAppBarMessage((uint) AppBarMessages.SetAutoHideBar, ref abd);
 			return (returnValue == 0? false: true);
 		}
 			
@@ -1501,8 +1473,7 @@ else
 			ShellApi.APPBARDATA abd = new ShellApi.APPBARDATA();
 			abd.cbSize = (uint)Marshal.SizeOf(abd);
 			abd.uEdge =(uint) edge;
-			IntPtr returnHWND = (IntPtr) ShellApi.SHAppBarMessage((int) AppBarMessages.GetAutoHideBar, ref abd);
-			return returnHWND;
+			return (IntPtr) ShellApi.SHAppBarMessage((uint) AppBarMessages.GetAutoHideBar, ref abd);
 		}
 		
 		/// <summary>Gets the taskbar state as one of the AppBarStates</summary>
@@ -1523,7 +1494,7 @@ else
 			ShellApi.APPBARDATA abd = new ShellApi.APPBARDATA();
 			abd.cbSize = (uint)Marshal.SizeOf(abd);
 			abd.lParam = (int) state;
-			ShellApi.SHAppBarMessage((int) AppBarMessages.SetState, ref abd);
+			ShellApi.SHAppBarMessage((uint) AppBarMessages.SetState, ref abd);
 		}
 		
 		/// <summary>Called to get the rectangle of the Taskbar. </summary>
@@ -1532,15 +1503,13 @@ else
 		{
 			ShellApi.APPBARDATA abd = new ShellApi.APPBARDATA();
 			abd.cbSize = (uint)Marshal.SizeOf(abd);
-			ShellApi.SHAppBarMessage((int)AppBarMessages.GetTaskBarPos, ref abd);
+			ShellApi.SHAppBarMessage((uint)AppBarMessages.GetTaskBarPos, ref abd);
 			taskRect = abd.rc;
 		}
 
 		private uint RegisterCallbackMessage()
 		{
-			string strGuid = Guid.NewGuid().ToString();
-			uint hash = ShellApi.RegisterWindowMessage(strGuid);
-			return hash;
+			return ShellApi.RegisterWindowMessage(Guid.NewGuid().ToString());
 		}
 
 		/// <summary>Sizes and positions the appBar at its edge.</summary>
@@ -1582,7 +1551,7 @@ else
 			AppbarQueryPos(ref appRect);
         
         
-			switch ((AppBarEdges)m_Edge)
+			switch (m_Edge)
 			{
 				case AppBarEdges.Left:
 					appRect.right = appRect.left + m_PrevSize.Width;
@@ -1679,7 +1648,7 @@ else
             else
             {
                 // treat the hit as client area
-                msg.Result = (System.IntPtr) 1;
+                msg.Result = (System.IntPtr)(int)MousePositionCodes.HTCLIENT;
                 return;
             }
             base.WndProc(ref msg);
@@ -1742,7 +1711,7 @@ else
 			get { return m_Edge; }
 			set 
 			{
-				m_Edge = (AppBarEdges) value;
+				m_Edge = value;
 				if (value == AppBarEdges.Float) 
 					AppbarRemove();
 				else
