@@ -343,7 +343,6 @@ namespace NORSALIO.ColorButton
                 Rectangle org = new Rectangle();
                 Rectangle dest = new Rectangle(0, 0, icon.Width, icon.Height);
 
-                org = new Rectangle();
                 org.Width = icon.Width;
                 org.Height = icon.Height;
 
@@ -689,24 +688,24 @@ namespace NORSALIO.ColorButton
         }
         #endregion
 
-        #region ImageShift
-        private bool _ImageShift = true;
+        #region IconShift
+        private bool _IconShift = true;
         [Category("Appearance"), Description("Gets or sets whether to have the button icon shift on Mouse Down")]
         public bool IconShift
         {
             get
             {
-                return _ImageShift;
+                return _IconShift;
             }
             set
             {
-                _ImageShift = value;
+                _IconShift = value;
                 this.Invalidate();
             }
         }
         #endregion
 
-        #region TestShift
+        #region TextShift
         private bool _TextShift = true;
         [Category("Appearance"), Description("Gets or sets whether to have the text shift on Mouse Down")]
         public bool TextShift
