@@ -228,7 +228,7 @@ namespace Ticker
                 {
                     // The value under the current user's Run key is the full executable path.
                     // Windows starts that program at logon.
-                    melrezaRegistrykey.SetValue("Melreza", Application.ExecutablePath.ToString());
+                    melrezaRegistrykey.SetValue("Melreza", Application.ExecutablePath);
                 }
                 else if (!chkStart.Checked)
                 {
