@@ -230,6 +230,18 @@ public class TickerTests : IClassFixture<ServerFixture>, IDisposable
 
         Assert.StartsWith("Heavy rain is expected", shown);
         Assert.False(title.Enabled);
+
+        // resting the pointer on another title stops the scroll until the pointer leaves
+        Control other = Items(ticker)[0].Controls[0];
+        UI.Raise(other, "OnMouseHover", EventArgs.Empty);
+        for (int i = 0; i < 100 && (ticker.threadTextLeftDirection.ThreadState & System.Threading.ThreadState.Suspended) == 0; i++)
+        {
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+        Assert.True((ticker.threadTextLeftDirection.ThreadState & System.Threading.ThreadState.Suspended) != 0);
+        UI.Raise(other, "OnMouseLeave", EventArgs.Empty);
+        Assert.True((ticker.threadTextLeftDirection.ThreadState & System.Threading.ThreadState.Suspended) == 0);
     }
 
     [Fact]

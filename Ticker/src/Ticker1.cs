@@ -919,7 +919,7 @@ else
 		private void l_MouseHover(object sender, System.EventArgs e)
 		{
 			//suspend threads
-				if(threadTextLeftDirection.ThreadState == System.Threading.ThreadState.WaitSleepJoin)
+				if((threadTextLeftDirection.ThreadState & System.Threading.ThreadState.WaitSleepJoin) != 0)
 				{
 					threadTextLeftDirection.Suspend();
 				}
@@ -933,7 +933,7 @@ else
 		private void l_MouseLeave(object sender, System.EventArgs e)
 		{
 			//resume threads
-			if(threadTextLeftDirection.ThreadState == System.Threading.ThreadState.Suspended)
+			if((threadTextLeftDirection.ThreadState & System.Threading.ThreadState.Suspended) != 0)
 				threadTextLeftDirection.Resume();
 			
 			//reset cursor
