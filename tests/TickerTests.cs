@@ -233,15 +233,16 @@ public class TickerTests : IClassFixture<ServerFixture>, IDisposable
 
         // resting the pointer on another title stops the scroll until the pointer leaves
         Control other = Items(ticker)[0].Controls[0];
+        Func<bool> suspended = () => (ticker.threadTextLeftDirection.ThreadState & System.Threading.ThreadState.Suspended) != 0;
         UI.Raise(other, "OnMouseHover", EventArgs.Empty);
-        for (int i = 0; i < 100 && (ticker.threadTextLeftDirection.ThreadState & System.Threading.ThreadState.Suspended) == 0; i++)
+        for (int i = 0; i < 100 && !suspended(); i++)
         {
             Application.DoEvents();
             Thread.Sleep(10);
         }
-        Assert.True((ticker.threadTextLeftDirection.ThreadState & System.Threading.ThreadState.Suspended) != 0);
+        Assert.True(suspended());
         UI.Raise(other, "OnMouseLeave", EventArgs.Empty);
-        Assert.True((ticker.threadTextLeftDirection.ThreadState & System.Threading.ThreadState.Suspended) == 0);
+        Assert.False(suspended());
     }
 
     [Fact]
